@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class LevelManagerTricky : MonoBehaviour
+{
+
+    public  GameObject[] lockArray;
+    Transform highlighter; 
+    void Start()
+    {
+        if (Application.platform == (RuntimePlatform.Android)) {
+            admob.Admob.Instance().loadInterstitial();
+            admob.Admob.Instance().removeBanner("large");
+            admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.TOP_LEFT, 0,"banner");
+
+        }
+        // 0 means no level chosen yet, so level 1 becomes the default.
+        if (PlayerPrefs.GetInt("CurrentLevelTricky", 0) == 0)
+        {
+            PlayerPrefs.SetInt("CurrentLevelTricky", 1);
+        }
+        // Turns the selector 15° per level: level 1 gives -16°, level 15 gives 194°.
+        transform.localEulerAngles = new Vector3(0, (15 * PlayerPrefs.GetInt("CurrentLevelTricky", 0) - 31), 0);
+        if (PlayerPrefs.GetInt("UnlockedLevelsTricky", 0) > 14)
+        {
+            PlayerPrefs.SetInt("UnlockedLevelsTricky", 14);
+        }
+        // Inclusive loop: a cap of 14 touches indices 0–14, so lockArray needs 15 entries. Even an
+        // unset key unlocks index 0.
+        for (int i = 0; i <= PlayerPrefs.GetInt("UnlockedLevelsTricky",0); i++)
+        {
+            lockArray[i].transform.GetChild(0).gameObject.SetActive(false);
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+    }
+}
