@@ -1,0 +1,34 @@
+// Stand-in for the AppLovin SDK (a global class): SDK key, start, and an interstitial that is
+// preloaded and shown.
+using System;
+
+public static class AppLovin
+{
+	static AdSlot interstitial = new AdSlot();
+
+	internal static void Reset()
+	{
+		interstitial = new AdSlot();
+	}
+
+	public static void SetSdkKey(string sdkKey)
+	{
+	}
+
+	public static void InitializeSdk()
+	{
+		if (!interstitial.started)
+			Console.WriteLine("AppLovin: started");
+		interstitial.started = true;
+	}
+
+	public static void PreloadInterstitial()
+	{
+		interstitial.Load();
+	}
+
+	public static void ShowInterstitial()
+	{
+		interstitial.Show("AppLovin: interstitial shown");
+	}
+}

@@ -1,0 +1,49 @@
+// Stand-in for the Heyzap SDK: start, an interstitial that is fetched and shown, and a video that
+// nothing fetches, so none is ever available.
+using System;
+
+namespace Heyzap
+{
+	public static class HeyzapAds
+	{
+		public const int FLAG_NO_OPTIONS = 0;
+		internal static AdSlot interstitial = new AdSlot();
+
+		internal static void Reset()
+		{
+			interstitial = new AdSlot();
+		}
+
+		public static void Start(string publisherId, int options)
+		{
+			if (!interstitial.started)
+				Console.WriteLine("Heyzap: started");
+			interstitial.started = true;
+		}
+	}
+
+	public static class HZInterstitialAd
+	{
+		public static void Fetch()
+		{
+			HeyzapAds.interstitial.Load();
+		}
+
+		public static void Show()
+		{
+			HeyzapAds.interstitial.Show("Heyzap: interstitial shown");
+		}
+	}
+
+	public static class HZVideoAd
+	{
+		public static bool IsAvailable()
+		{
+			return false;
+		}
+
+		public static void Show()
+		{
+		}
+	}
+}

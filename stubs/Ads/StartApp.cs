@@ -1,0 +1,37 @@
+// Stand-in for the StartApp SDK: init, an ad that is loaded and shown, and the splash screen.
+using System;
+
+namespace StartApp
+{
+	public static class StartAppWrapper
+	{
+		static AdSlot ad = new AdSlot();
+
+		internal static void Reset()
+		{
+			ad = new AdSlot();
+		}
+
+		public static void init()
+		{
+			if (!ad.started)
+				Console.WriteLine("StartApp: started");
+			ad.started = true;
+		}
+
+		public static void loadAd()
+		{
+			ad.Load();
+		}
+
+		public static void showAd()
+		{
+			ad.Show("StartApp: ad shown");
+		}
+
+		public static void showSplash()
+		{
+			Console.WriteLine("StartApp: splash shown");
+		}
+	}
+}
