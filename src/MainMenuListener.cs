@@ -37,6 +37,8 @@ public class MainMenuListener : MonoBehaviour
 
                 break;
             case "MusicButton":
+                PlayerPrefs.SetInt("SoundStatus", 1 - PlayerPrefs.GetInt("SoundStatus", 0));
+                AudioListener.volume = 1 - PlayerPrefs.GetInt("SoundStatus", 0);
                 break;
 
             case "MoreApps":

@@ -62,7 +62,7 @@ public class VahicleSelectionListener2D : MonoBehaviour {
 		case "RightButton":
 			BikeArray[Constants.currentBike-1].SetActive(false);
 			Constants.currentBike++;
-			if(Constants.currentBike>3){
+			if(Constants.currentBike>BikeArray.Length){
 				Constants.currentBike = 1;
 			}
 			

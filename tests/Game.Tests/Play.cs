@@ -37,12 +37,37 @@ public abstract class Play : IDisposable
 		return go;
 	}
 
-	/// <summary>A button of a prefab: the Button and the listener that its Start hooks to it.</summary>
-	protected static T Button<T>(string name, Transform parent = null) where T : Component
+	protected static Component Add(GameObject go, Type type)
 	{
-		GameObject go = Make(name, "Untagged", parent);
-		go.AddComponent<Button>();
-		return go.AddComponent<T>();
+		return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
+	}
+
+	/// <summary>A menu prefab: a tagged root whose buttons each hold a Button and the listener.</summary>
+	protected static GameObject Menu(string tag, Type listener, string[] buttons, Action<Component> setUp = null)
+	{
+		GameObject menu = Make(tag, tag);
+		foreach (string button in buttons)
+		{
+			GameObject go = Make(button, "Untagged", menu.transform);
+			go.AddComponent<Button>();
+			Component component = Add(go, listener);
+			if (setUp != null)
+				setUp(component);
+		}
+		EngineHost.Frame();
+		return menu;
+	}
+
+	/// <summary>Objects with one child each, as the bikes and level locks of a prefab.</summary>
+	protected static GameObject[] WithChild(int count)
+	{
+		GameObject[] objects = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			objects[i] = Make("item" + (i + 1));
+			Make("child", "Untagged", objects[i].transform);
+		}
+		return objects;
 	}
 
 	protected static void Click(string name)
