@@ -40,12 +40,12 @@ public class InputControls : MonoBehaviour {
         Constants.leftORright = true;
     }
     /// <summary>
-    /// Releasing either side clears leftORright even if the other side is still held.
+    /// Releasing one side keeps leftORright set while the other side is still held.
     /// </summary>
     public void RightUp()
     {
         Constants.right = false;
-        Constants.leftORright = false;
+        Constants.leftORright = Constants.left;
     }
     public void LeftDown()
     {
@@ -55,6 +55,6 @@ public class InputControls : MonoBehaviour {
     public void LeftUp()
     {
         Constants.left = false;
-        Constants.leftORright = false;
+        Constants.leftORright = Constants.right;
     }
 }

@@ -93,6 +93,7 @@ public class SubMenuListener : MonoBehaviour {
 	
 	void Rate(){
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.trickybike.rider.free");
+		PlayerPrefs.SetInt("RateUsStatus", 1);
 		Destroy(GameObject.FindGameObjectWithTag("RateUsMenu").gameObject);
 	}
 	
