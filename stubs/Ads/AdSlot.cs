@@ -1,5 +1,6 @@
 // Stand-in helper for the ad SDKs (no SDK of this name): one full-screen ad of a network. It loads
-// only once the network was started, is ready from the frame after the load, and a show uses it up.
+// only once the network was started, is ready after the load (from the next frame where the network
+// takes one to load), and a show uses it up.
 using System;
 using UnityEngine;
 
@@ -7,8 +8,14 @@ internal class AdSlot
 {
 	internal bool started;
 	int loadedFrame = -1;
+	readonly bool takesAFrame;
 
-	internal bool Ready { get { return loadedFrame >= 0 && EngineHost.frame > loadedFrame; } }
+	internal AdSlot(bool takesAFrame = false)
+	{
+		this.takesAFrame = takesAFrame;
+	}
+
+	internal bool Ready { get { return loadedFrame >= 0 && (!takesAFrame || EngineHost.frame > loadedFrame); } }
 
 	internal void Load()
 	{

@@ -1,5 +1,6 @@
 // Stand-in for the AdMob plugin (namespace admob): keeps the banners on screen by name, with size and
-// position, and one interstitial; prints a line for each call that changes what the player sees.
+// position, and one interstitial, ready from the frame after its load; prints a line for each call
+// that changes what the player sees.
 using System;
 using System.Collections.Generic;
 
@@ -38,7 +39,7 @@ namespace admob
 		internal static Admob instance;
 		internal readonly Dictionary<string, string> banners = new Dictionary<string, string>();
 		internal readonly Dictionary<string, string> nativeBanners = new Dictionary<string, string>();
-		internal readonly AdSlot interstitial = new AdSlot();
+		internal readonly AdSlot interstitial = new AdSlot(true);
 
 		public static Admob Instance()
 		{
