@@ -8,7 +8,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
 		public T GetComponent<T>()
@@ -19,21 +19,7 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		bool isEnabled = true;
-
-		public bool enabled
-		{
-			get { return isEnabled; }
-			set
-			{
-				if (isEnabled == value)
-					return;
-				isEnabled = value;
-				MonoBehaviour behaviour = this as MonoBehaviour;
-				if (behaviour != null && behaviour.awoken && gameObject.activeInHierarchy)
-					GameObject.Call(this, value ? "OnEnable" : "OnDisable");
-			}
-		}
+		public bool enabled = true;
 	}
 
 	public class MonoBehaviour : Behaviour

@@ -51,7 +51,7 @@ namespace UnityEngine
 
 		Numerics.Quaternion Value { get { return new Numerics.Quaternion(x, y, z, w); } }
 
-		public static Quaternion identity { get { return new Quaternion(Numerics.Quaternion.Identity); } }
+		internal static Quaternion identity { get { return new Quaternion(Numerics.Quaternion.Identity); } }
 
 		public static Quaternion Euler(float x, float y, float z)
 		{
@@ -59,7 +59,7 @@ namespace UnityEngine
 			return new Quaternion(Numerics.Quaternion.CreateFromYawPitchRoll(y * rad, x * rad, z * rad));
 		}
 
-		public static Quaternion Inverse(Quaternion rotation)
+		internal static Quaternion Inverse(Quaternion rotation)
 		{
 			return new Quaternion(Numerics.Quaternion.Inverse(rotation.Value));
 		}
@@ -82,12 +82,12 @@ namespace UnityEngine
 			return (float)(degrees < 0 ? degrees + 360 : degrees);
 		}
 
-		public static Quaternion operator *(Quaternion a, Quaternion b)
+		internal static Quaternion Combine(Quaternion a, Quaternion b)
 		{
 			return new Quaternion(Numerics.Quaternion.Multiply(a.Value, b.Value));
 		}
 
-		public static Vector3 operator *(Quaternion rotation, Vector3 point)
+		internal static Vector3 Rotate(Quaternion rotation, Vector3 point)
 		{
 			Numerics.Vector3 v = Numerics.Vector3.Transform(new Numerics.Vector3(point.x, point.y, point.z), rotation.Value);
 			return new Vector3(v.X, v.Y, v.Z);

@@ -10,7 +10,7 @@ namespace UnityEngine
 		Transform parentTransform;
 
 		public Vector3 localPosition;
-		public Quaternion localRotation = Quaternion.identity;
+		internal Quaternion localRotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 
 		public Transform parent
@@ -32,14 +32,14 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return parentTransform == null ? localPosition : parentTransform.position + parentTransform.rotation * localPosition; }
-			set { localPosition = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * (value - parentTransform.position); }
+			get { return parentTransform == null ? localPosition : parentTransform.position + Quaternion.Rotate(parentTransform.rotation, localPosition); }
+			set { localPosition = parentTransform == null ? value : Quaternion.Rotate(Quaternion.Inverse(parentTransform.rotation), value - parentTransform.position); }
 		}
 
 		public Quaternion rotation
 		{
-			get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
-			set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
+			get { return parentTransform == null ? localRotation : Quaternion.Combine(parentTransform.rotation, localRotation); }
+			set { localRotation = parentTransform == null ? value : Quaternion.Combine(Quaternion.Inverse(parentTransform.rotation), value); }
 		}
 
 		public Vector3 eulerAngles
@@ -62,7 +62,7 @@ namespace UnityEngine
 		/// <summary>Turns by the given degrees about the object's own axes.</summary>
 		public void Rotate(float xAngle, float yAngle, float zAngle)
 		{
-			localRotation = localRotation * Quaternion.Euler(xAngle, yAngle, zAngle);
+			localRotation = Quaternion.Combine(localRotation, Quaternion.Euler(xAngle, yAngle, zAngle));
 		}
 
 		public void Rotate(Vector3 eulers)
@@ -73,7 +73,7 @@ namespace UnityEngine
 		/// <summary>Moves along the object's own axes.</summary>
 		public void Translate(float x, float y, float z)
 		{
-			position = position + rotation * new Vector3(x, y, z);
+			position = position + Quaternion.Rotate(rotation, new Vector3(x, y, z));
 		}
 	}
 }
