@@ -4,12 +4,7 @@ using System;
 
 public static class AppLovin
 {
-	static AdSlot interstitial = new AdSlot();
-
-	internal static void Reset()
-	{
-		interstitial = new AdSlot();
-	}
+	internal static AdSlot interstitial = new AdSlot();
 
 	public static void SetSdkKey(string sdkKey)
 	{

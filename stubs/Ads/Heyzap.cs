@@ -9,11 +9,6 @@ namespace Heyzap
 		public const int FLAG_NO_OPTIONS = 0;
 		internal static AdSlot interstitial = new AdSlot();
 
-		internal static void Reset()
-		{
-			interstitial = new AdSlot();
-		}
-
 		public static void Start(string publisherId, int options)
 		{
 			if (!interstitial.started)

@@ -5,12 +5,7 @@ namespace StartApp
 {
 	public static class StartAppWrapper
 	{
-		static AdSlot ad = new AdSlot();
-
-		internal static void Reset()
-		{
-			ad = new AdSlot();
-		}
+		internal static AdSlot ad = new AdSlot();
 
 		public static void init()
 		{

@@ -63,9 +63,9 @@ namespace UnityEngine
 			Resources.prefabs.Clear();
 			SceneManager.active = new Scene(0, "");
 			admob.Admob.instance = null;
-			Heyzap.HeyzapAds.Reset();
-			StartApp.StartAppWrapper.Reset();
-			AppLovin.Reset();
+			Heyzap.HeyzapAds.interstitial = new AdSlot();
+			StartApp.StartAppWrapper.ad = new AdSlot();
+			AppLovin.interstitial = new AdSlot();
 			UnityEngine.Advertisements.Advertisement.started = false;
 		}
 
