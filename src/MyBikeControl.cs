@@ -42,8 +42,10 @@ public class MyBikeControl : MonoBehaviour
         }
         if (collider.gameObject.tag == "Finish" && !Constants.isParkingComplete && !Constants.isGameOver)
         {
+            // Set at once, as isGameOver is for the Sea, so the first outcome wins.
+            Constants.isParkingComplete = true;
             // Only in the mode with build index 2 is the bike frozen, half a second before
-            // completion is recorded.
+            // ParkingComplete runs.
             if (Constants.sceneToLoad == 2)
             {
                 Invoke("StopBike", 0.5f);

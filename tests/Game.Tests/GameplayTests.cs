@@ -152,8 +152,9 @@ public class GameplayTests : Play
 		EngineHost.Frame();
 
 		rider.SendMessage("OnTriggerEnter", Thing(outcome));
-		EngineHost.Run(1.1f);
+		EngineHost.Run(0.6f);
 		rider.SendMessage("OnTriggerEnter", Thing(outcome == "Sea" ? "Finish" : "Sea"));
+		EngineHost.Run(0.5f);
 		Assert.Equal(outcome == "Finish", rider.GetComponent<Rigidbody>().isKinematic);
 		EngineHost.Run(1f);
 		Assert.Equal(1f, overlay.transform.localScale.x);
@@ -166,6 +167,7 @@ public class GameplayTests : Play
 		Assert.Equal(0f, overlay.transform.localScale.x);
 		Assert.False(InScene("LevelFailedMenu(Clone)") && InScene("LevelClearMenu(Clone)"));
 		Assert.Equal(outcome == "Finish", Constants.isParkingComplete);
+		Assert.Equal(outcome == "Sea", Constants.isGameOver);
 	}
 
 	[Fact]
