@@ -32,6 +32,7 @@ public class ReturnToMainMenu : MonoBehaviour {
 
 	public void GoBackToMainMenu()
 	{
+		SceneManager.LoadScene(0);
 	}
 
 }

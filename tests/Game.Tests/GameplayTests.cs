@@ -347,16 +347,20 @@ public class GameplayTests : Play
 	}
 
 	[Fact]
-	public void ReturnToMainMenuOutlivesSceneLoads()
+	public void ReturnToMainMenuOutlivesSceneLoadsAndGoesBackToSceneZero()
 	{
 		GameObject ui = Make("Ui");
 		Canvas canvas = ui.AddComponent<Canvas>();
 		ui.AddComponent<ReturnToMainMenu>();
 		EngineHost.Frame();
-		SceneManager.LoadScene("sel");
+		SceneManager.LoadScene(4);
 		EngineHost.Run(0.1f);
-		Assert.Equal("sel", SceneManager.GetActiveScene().name);
+		Assert.Equal(4, SceneManager.GetActiveScene().buildIndex);
 		Assert.True(InScene("Ui"));
 		Assert.True(canvas.enabled);
+		ui.GetComponent<ReturnToMainMenu>().GoBackToMainMenu();
+		EngineHost.Frame();
+		Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
+		Assert.True(InScene("Ui"));
 	}
 }
