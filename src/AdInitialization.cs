@@ -104,7 +104,9 @@ public class AdInitialization : MonoBehaviour {
 	public void func6()
 	{
 	
-		admob.Admob.Instance().removeNativeBanner ("defaultNativeBanner");
+		admob.Admob.Instance().removeNativeBanner ("Native1");
+		admob.Admob.Instance().removeNativeBanner ("Native2");
+		admob.Admob.Instance().removeNativeBanner ("Native3");
 	}
 
 }

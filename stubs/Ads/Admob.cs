@@ -1,6 +1,6 @@
-// Stand-in for the AdMob plugin (namespace admob): keeps the banners on screen by name, with size and
-// position, and one interstitial, ready from the frame after its load; prints a line for each call
-// that changes what the player sees.
+// Stand-in for the AdMob plugin (namespace admob): once initAdmob has started it, keeps the banners on
+// screen by name, with size and position, and one interstitial, ready from the frame after its load;
+// prints a line for each call that changes what the player sees.
 using System;
 using System.Collections.Generic;
 
@@ -75,12 +75,14 @@ namespace admob
 
 		public void showBannerRelative(AdSize size, AdPosition position, int marginY, string instanceName)
 		{
-			Place(banners, "banner", instanceName, size + " at " + position);
+			if (interstitial.started)
+				Place(banners, "banner", instanceName, size + " at " + position);
 		}
 
 		public void showNativeBannerRelative(AdSize size, AdPosition position, int marginY, string nativeId, string instanceName)
 		{
-			Place(nativeBanners, "native banner", instanceName, size + " at " + position);
+			if (interstitial.started)
+				Place(nativeBanners, "native banner", instanceName, size + " at " + position);
 		}
 
 		public void removeBanner(string instanceName)

@@ -34,13 +34,13 @@ public class AdTests : Play
 		Assert.Equal(3, AdMob.nativeBanners.Count);
 		Assert.Single(AdMob.banners);
 		ads.func6();
-		AdMob.removeNativeBanner("Native1");
-		AdMob.removeNativeBanner("Native3");
-		ads.func5();
-		Assert.Equal(3, AdMob.nativeBanners.Count);
-		AdMob.removeNativeBanner("Native3");
+		Assert.Empty(AdMob.nativeBanners);
 		ads.func4();
 		Assert.Equal("280x250 at BOTTOM_RIGHT", AdMob.nativeBanners["Native3"]);
+		ads.func5();
+		Assert.Equal(3, AdMob.nativeBanners.Count);
+		ads.func6();
+		Assert.Empty(AdMob.nativeBanners);
 	}
 
 	[Fact]
@@ -56,7 +56,10 @@ public class AdTests : Play
 		EngineHost.Reset();
 		PlayerPrefs.SetInt("ADSUNLOCK", 1);
 		int before = Output.Length;
+		Make("LoadingPanel", "LoadingPanel").AddComponent<LoadingPanel>();
 		Make("Ads").AddComponent<AdInitialization>();
+		EngineHost.Run(3.1f);
+		Assert.True(InScene("MainMenu(Clone)"));
 		Assert.Equal(before, Output.Length);
 		Assert.Empty(AdMob.banners);
 	}
@@ -162,6 +165,7 @@ public class AdTests : Play
 	[Fact]
 	public void PauseAdShowsTheLargeBannerEachTimeThePanelOpens()
 	{
+		AdMob.initAdmob("", "");
 		GameObject panel = Make("PausePanel");
 		Time.timeScale = 0;
 		panel.AddComponent<Pausead>();

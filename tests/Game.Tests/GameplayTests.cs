@@ -13,6 +13,7 @@ public class GameplayTests : Play
 	/// <summary>A level scene: HUD, rider, main camera following it, the "Loading" overlay and the GameManager.</summary>
 	GameManager Level(int mode, string levelKey, int level)
 	{
+		Admob.Instance().initAdmob("", "");
 		Constants.sceneToLoad = mode;
 		Constants.currentBike = 3;
 		PlayerPrefs.SetInt(levelKey, level);
@@ -67,7 +68,6 @@ public class GameplayTests : Play
 	public void PauseShowsAnAdThenThePauseMenuAndCameraButtonTurnsTheCamera()
 	{
 		Level(1, "CurrentLevel2D", 1);
-		Admob.Instance().initAdmob("", "");
 		Admob.Instance().loadInterstitial();
 		Menu("Hud", typeof(HudMenuListener), new[] { "PauseButton", "CameraButton" });
 

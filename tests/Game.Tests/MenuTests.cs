@@ -10,6 +10,7 @@ public class MenuTests : Play
 	[Fact]
 	public void BootPanelHidesAndOpensTheMainMenuAfterThreeSeconds()
 	{
+		Admob.Instance().initAdmob("", "");
 		Admob.Instance().showBannerRelative(new AdSize(300, 250), AdPosition.TOP_CENTER, 0, "large");
 		GameObject panel = Make("LoadingPanel", "LoadingPanel");
 		panel.AddComponent<LoadingPanel>();
@@ -174,6 +175,7 @@ public class MenuTests : Play
 	[InlineData(typeof(LevelManager2D), "2D", 12, 2, 2)]
 	public void LevelWheelTurnsToTheLevelAndOpensUnlockedLocks(Type manager, string mode, int levels, int unlocked, int opened)
 	{
+		Admob.Instance().initAdmob("", "");
 		Admob.Instance().showBannerRelative(new AdSize(300, 250), AdPosition.TOP_CENTER, 0, "large");
 		PlayerPrefs.SetInt("UnlockedLevels" + mode, unlocked);
 		GameObject[] locks = WithChild(levels);
