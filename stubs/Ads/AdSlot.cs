@@ -15,6 +15,14 @@ internal class AdSlot
 		this.takesAFrame = takesAFrame;
 	}
 
+	/// <summary>Starts the network, with a line the first time.</summary>
+	internal void Start(string network)
+	{
+		if (!started)
+			Console.WriteLine(network + ": started");
+		started = true;
+	}
+
 	internal bool Ready { get { return loadedFrame >= 0 && (!takesAFrame || EngineHost.frame > loadedFrame); } }
 
 	internal void Load()

@@ -53,9 +53,7 @@ namespace admob
 
 		public void initAdmob(string bannerId, string interstitialId)
 		{
-			if (!interstitial.started)
-				Console.WriteLine("AdMob: started");
-			interstitial.started = true;
+			interstitial.Start("AdMob");
 		}
 
 		public void loadInterstitial()

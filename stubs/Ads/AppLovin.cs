@@ -1,6 +1,5 @@
 // Stand-in for the AppLovin SDK (a global class): SDK key, start, and an interstitial that is
 // preloaded and shown.
-using System;
 
 public static class AppLovin
 {
@@ -12,9 +11,7 @@ public static class AppLovin
 
 	public static void InitializeSdk()
 	{
-		if (!interstitial.started)
-			Console.WriteLine("AppLovin: started");
-		interstitial.started = true;
+		interstitial.Start("AppLovin");
 	}
 
 	public static void PreloadInterstitial()

@@ -1,6 +1,5 @@
 // Stand-in for the Heyzap SDK: start, an interstitial that is fetched and shown, and a video that
 // nothing fetches, so none is ever available.
-using System;
 
 namespace Heyzap
 {
@@ -11,9 +10,7 @@ namespace Heyzap
 
 		public static void Start(string publisherId, int options)
 		{
-			if (!interstitial.started)
-				Console.WriteLine("Heyzap: started");
-			interstitial.started = true;
+			interstitial.Start("Heyzap");
 		}
 	}
 

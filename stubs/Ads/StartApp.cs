@@ -9,9 +9,7 @@ namespace StartApp
 
 		public static void init()
 		{
-			if (!ad.started)
-				Console.WriteLine("StartApp: started");
-			ad.started = true;
+			ad.Start("StartApp");
 		}
 
 		public static void loadAd()
