@@ -29,6 +29,7 @@ public class Ad_initailization : MonoBehaviour {
 
 	void Start()
 	{
+		_instance = this;
 		loadAds ();
 
 	}

@@ -12,6 +12,7 @@ public class InputControls : MonoBehaviour {
         Constants.brake = false;
         Constants.right = false;
         Constants.left = false;
+        Constants.leftORright = false;
 	}
 	
 	// Update is called once per frame

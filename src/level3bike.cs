@@ -24,12 +24,12 @@ public class level3bike : MonoBehaviour {
 		// Only z is pinned, in parent-local space, so x and y are kept.
 		p.z = 87.022f;
 		bike.transform.localPosition = p;
-		bike.transform.rotation = Quaternion.Euler(bike.transform.rotation.x, - 90, bike.transform.rotation.z);
+		bike.transform.rotation = Quaternion.Euler(bike.transform.eulerAngles.x, - 90, bike.transform.eulerAngles.z);
 
 		Vector3 p2 = bike2.transform.localPosition;
 		p2.z = 87.022f;
 		bike2.transform.localPosition = p2;
-		bike2.transform.rotation = Quaternion.Euler(bike2.transform.rotation.x, - 90, bike2.transform.rotation.z);
+		bike2.transform.rotation = Quaternion.Euler(bike2.transform.eulerAngles.x, - 90, bike2.transform.eulerAngles.z);
 	}
 
 }

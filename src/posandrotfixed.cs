@@ -18,6 +18,6 @@ public class posandrotfixed : MonoBehaviour {
 		Vector3 p = car.transform.position;
 		p.z = 86.95243f;
 		car.transform.position = p;
-		car.transform.rotation = Quaternion.Euler(car.transform.rotation.x, - 90, car.transform.rotation.z);
+		car.transform.rotation = Quaternion.Euler(car.transform.eulerAngles.x, - 90, car.transform.eulerAngles.z);
 	}
 }

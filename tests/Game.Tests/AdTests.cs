@@ -150,8 +150,10 @@ public class AdTests : Play
 	public void EndScreenAdsShowTheOverlayAnAdThenTheSmallBanner(Type script)
 	{
 		GameObject overlay = Make("Loading");
+		Ad_initailization ads = Make("Ads").AddComponent<Ad_initailization>();
 		Add(Make("Menu"), script);
 		EngineHost.Frame();
+		Assert.Same(ads, Ad_initailization.Instance());
 		Assert.Equal(1f, overlay.transform.localScale.x);
 		Assert.Equal("300x250 at BOTTOM_LEFT", AdMob.banners["large"]);
 		EngineHost.Run(1f);

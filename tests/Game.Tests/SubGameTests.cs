@@ -95,6 +95,7 @@ public class SubGameTests : Play
 		lane.bike.transform.parent.position = new Vector3(0, 0, 10);
 		lane.bike.transform.position = new Vector3(4, 2, 30);
 		fix.car.transform.position = new Vector3(5, 1, 20);
+		fix.car.transform.rotation = Quaternion.Euler(10, 0, 0);
 
 		lane.gameObject.SendMessage("OnTriggerEnter", Tagged("Untagged"));
 		fix.gameObject.SendMessage("OnTriggerEnter", Tagged("Untagged"));
@@ -103,6 +104,7 @@ public class SubGameTests : Play
 		Assert.Equal(270f, lane.bike2.transform.eulerAngles.y, 2);
 		Assert.Equal("(5.00, 1.00, 86.95)", fix.car.transform.position.ToString());
 		Assert.Equal(270f, fix.car.transform.eulerAngles.y, 2);
+		Assert.Equal(10f, fix.car.transform.eulerAngles.x, 2);
 	}
 
 	[Fact]
