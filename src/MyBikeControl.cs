@@ -124,7 +124,7 @@ public class MyBikeControl : MonoBehaviour
         // The "Loading" object is shown and hidden by scale, not SetActive. GameObject.Find
         // returns only active objects, so deactivating it would make the later lookups return
         // null.
-        GameObject loading = (GameObject.Find("Loading") as GameObject);
+        GameObject loading = GameObject.Find("Loading");
         loading.transform.localScale = new Vector3(1f, 1f, 1f);
 
         Ad_initailization.Instance().GameoverAds();
@@ -139,7 +139,7 @@ public class MyBikeControl : MonoBehaviour
 
     void LoadFailMenu()
     {
-        GameObject loading = (GameObject.Find("Loading") as GameObject);
+        GameObject loading = GameObject.Find("Loading");
         loading.transform.localScale = new Vector3(1f, 1f, 1f);
 
 
@@ -182,7 +182,7 @@ public class MyBikeControl : MonoBehaviour
 
     void ShowFailMenu()
     {
-        GameObject loading = (GameObject.Find("Loading") as GameObject);
+        GameObject loading = GameObject.Find("Loading");
         loading.transform.localScale = new Vector3(0f, 0f, 0f);
         // The 300x250 banner is requested before the menu prefab appears.
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(300, 250), admob.AdPosition.BOTTOM_LEFT, 0, "large");
@@ -192,7 +192,7 @@ public class MyBikeControl : MonoBehaviour
 
     void ShowClearMenu()
     {
-        GameObject loading = (GameObject.Find("Loading") as GameObject);
+        GameObject loading = GameObject.Find("Loading");
         loading.transform.localScale = new Vector3(0f, 0f, 0f);
         admob.Admob.Instance().showBannerRelative(new admob.AdSize(300, 250), admob.AdPosition.BOTTOM_LEFT, 0, "large");
         Instantiate(Resources.Load("Menu/LevelClearMenu"));

@@ -25,7 +25,7 @@ public class NextButton : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("scene") == 1)
         {
-            GameObject loading = (GameObject.Find("Loading") as GameObject);
+            GameObject loading = GameObject.Find("Loading");
             loading.transform.localScale = new Vector3(0f, 0f, 0f);
             Debug.LogError("2D Modeeeee");
             Instantiate(Resources.Load("Menu/LevelSelection2D"));
@@ -34,7 +34,7 @@ public class NextButton : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("scene") == 2)
         {
-            GameObject loading = (GameObject.Find("Loading") as GameObject);
+            GameObject loading = GameObject.Find("Loading");
             loading.transform.localScale = new Vector3(0f, 0f, 0f);
 
             Instantiate(Resources.Load("Menu/LevelSelectionSky"));
@@ -42,7 +42,7 @@ public class NextButton : MonoBehaviour
         }
         else if (PlayerPrefs.GetInt("scene") == 3)
         {
-            GameObject loading = (GameObject.Find("Loading") as GameObject);
+            GameObject loading = GameObject.Find("Loading");
             loading.transform.localScale = new Vector3(0f, 0f, 0f);
             Instantiate(Resources.Load("Menu/LevelSelectionTricky"));
             PlayerPrefs.SetInt("scene", 0);
